@@ -148,7 +148,6 @@ namespace Discoverer
             this.tbLog.Name = "tbLog";
             this.tbLog.Size = new System.Drawing.Size(825, 130);
             this.tbLog.TabIndex = 11;
-            this.tbLog.Visible = false;
             // 
             // timer1
             // 

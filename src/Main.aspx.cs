@@ -93,10 +93,9 @@ namespace Discoverer
                 tmpVersion.NewWeb = Boolean.TryParse(doc.GetElementsByTagName("NEW_WEB")[i].InnerXml, out newWeb); ;
                 if (newWeb == true)
                     tmpVersion.NewWeb = true;
-                // The dot is swapped for a comma before float.Parse, which reads the current
-                // culture. The same swap is applied to device versions, so the comparisons use one
-                // format.
-                tmpVersion.FloatCurrentSV = float.Parse(doc.GetElementsByTagName("CURRENT_SV")[i].InnerXml.ToString().Replace('.',','));
+                // The version is read with the invariant culture, as are device versions, so the
+                // comparisons use one format.
+                tmpVersion.FloatCurrentSV = float.Parse(doc.GetElementsByTagName("CURRENT_SV")[i].InnerXml.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                 // Only the exact text "1" enables ChangeIP.
                 if (doc.GetElementsByTagName("CHANGE_IP")[i].InnerXml == "1")
                     tmpVersion.ChangeIP = true;
@@ -120,6 +119,9 @@ namespace Discoverer
         }
         private void Form1_Load(object sender, EventArgs e)
         {
+            System.ComponentModel.BackgroundWorker bgw = new System.ComponentModel.BackgroundWorker();
+            bgw.DoWork += new System.ComponentModel.DoWorkEventHandler(Bgw_DoWork1);
+            bgw.RunWorkerAsync();
             foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
             {
                 if (ni.NetworkInterfaceType == NetworkInterfaceType.Wireless80211 || ni.NetworkInterfaceType == NetworkInterfaceType.Ethernet)
@@ -269,7 +271,7 @@ namespace Discoverer
                 tmpModule.SV = line[5];
                 tmpModule.OtherInfo = line[1];
                 // Any parse failure throws before module.Add, so the catch drops the whole reply.
-                tmpModule.FloatSV = float.Parse((line[5]).Replace('.', ','));
+                tmpModule.FloatSV = float.Parse(line[5], System.Globalization.CultureInfo.InvariantCulture);
 
 
                 // The flags field looks like "V1_xx" with xx in hex. For example, "V1_03" gives 3,
@@ -293,6 +295,7 @@ namespace Discoverer
 
 
                 module.Add(tmpModule);
+                log.cv = false;
                 if (tmpModule.myDHCP == true)
                     stringArray[6] = "DHCP";
                 else
@@ -444,6 +447,11 @@ namespace Discoverer
                 tbLog.AppendText(log.log[0] + Environment.NewLine);
                 log.log.RemoveAt(0);
             }
+            if (log.readVersionOK && !log.cv)
+            {
+                colourVersion();
+                log.cv = true;
+            }
             return;
         }
 
@@ -594,7 +602,7 @@ namespace Discoverer
                     // listed only when the device's version is older.
                     if (item.SubItems[3].Text == version[j].Name)
                     {
-                        if (float.Parse(item.SubItems[5].Text.Replace('.', ',')) < version[j].FloatCurrentSV)
+                        if (float.Parse(item.SubItems[5].Text, System.Globalization.CultureInfo.InvariantCulture) < version[j].FloatCurrentSV)
                         {
                             foreach (string tmp in version[j].ChangeLog.Split('\n'))
                             {
