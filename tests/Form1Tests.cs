@@ -103,16 +103,20 @@ namespace Discoverer.Tests
             Assert.AreNotEqual(Color.Red, Row(UpToDateMac).BackColor);
         }
 
+        // Focuses and selects the device's row, as a click does, and lets timer1 fill the log box.
+        static void Select(string mac)
+        {
+            Row(mac).Focused = true;
+            Row(mac).Selected = true;
+            WaitFor(() => false, 500);
+        }
+
         [Test]
         public void SelectingAnOutdatedDeviceListsItsChangeLog()
         {
-            Row(OutdatedMac).Focused = true;
-            Row(OutdatedMac).Selected = true;
-            WaitFor(() => false, 500);
+            Select(OutdatedMac);
             Assert.AreEqual(new[] { "2.0: DHCP lease renewal fixed", "1.8: Remote config added" }, LogBox.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
-            Row(UpToDateMac).Focused = true;
-            Row(UpToDateMac).Selected = true;
-            WaitFor(() => false, 500);
+            Select(UpToDateMac);
             Assert.AreEqual("", LogBox.Text);
         }
 
