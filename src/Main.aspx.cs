@@ -61,60 +61,66 @@ namespace Discoverer
 
             System.IO.StreamReader file = new System.IO.StreamReader(Resp.GetResponseStream());
 
-            string xml = file.ReadToEnd();
+            try
+            {
+                string xml = file.ReadToEnd();
 
-            Console.WriteLine(xml);
-            XmlDocument doc = new XmlDocument();
-            // With no resolver, external entities and DTDs referenced by the XML are not fetched.
-            doc.XmlResolver = null;
-            doc.LoadXml(xml);
+                Console.WriteLine(xml);
+                XmlDocument doc = new XmlDocument();
+                // With no resolver, external entities and DTDs referenced by the XML are not fetched.
+                doc.XmlResolver = null;
+                doc.LoadXml(xml);
 
-            XmlNodeList nodeListModule = doc.GetElementsByTagName("MODULE");
+                XmlNodeList nodeListModule = doc.GetElementsByTagName("MODULE");
             
 
 
 
 
              
-            for(int i = 0; i < nodeListModule.Count; i++)
-            {
-                Version tmpVersion = new Version();
+                for(int i = 0; i < nodeListModule.Count; i++)
+                {
+                    Version tmpVersion = new Version();
 
 
-                tmpVersion.Name = doc.GetElementsByTagName("NAME")[i].InnerXml.ToString();
-                tmpVersion.CurrentSV = doc.GetElementsByTagName("CURRENT_SV")[i].InnerXml;
-                tmpVersion.ChangeLog = doc.GetElementsByTagName("CHANGE_LOG")[i].InnerXml;
-                tmpVersion.CurrentHV = doc.GetElementsByTagName("HV")[i].InnerXml;
-                bool forceDefault;
-                tmpVersion.ForceDefault = Boolean.TryParse(doc.GetElementsByTagName("FORCE_DEFAULT")[i].InnerXml, out forceDefault); ;
-                if (forceDefault == true)
-                    tmpVersion.ForceDefault = true;
-                bool newWeb;
-                tmpVersion.NewWeb = Boolean.TryParse(doc.GetElementsByTagName("NEW_WEB")[i].InnerXml, out newWeb); ;
-                if (newWeb == true)
-                    tmpVersion.NewWeb = true;
-                // The version is read with the invariant culture, as are device versions, so the
-                // comparisons use one format.
-                tmpVersion.FloatCurrentSV = float.Parse(doc.GetElementsByTagName("CURRENT_SV")[i].InnerXml.ToString(), System.Globalization.CultureInfo.InvariantCulture);
-                // Only the exact text "1" enables ChangeIP.
-                if (doc.GetElementsByTagName("CHANGE_IP")[i].InnerXml == "1")
-                    tmpVersion.ChangeIP = true;
+                    tmpVersion.Name = doc.GetElementsByTagName("NAME")[i].InnerXml.ToString();
+                    tmpVersion.CurrentSV = doc.GetElementsByTagName("CURRENT_SV")[i].InnerXml;
+                    tmpVersion.ChangeLog = doc.GetElementsByTagName("CHANGE_LOG")[i].InnerXml;
+                    tmpVersion.CurrentHV = doc.GetElementsByTagName("HV")[i].InnerXml;
+                    bool forceDefault;
+                    Boolean.TryParse(doc.GetElementsByTagName("FORCE_DEFAULT")[i].InnerXml, out forceDefault); ;
+                    if (forceDefault == true)
+                        tmpVersion.ForceDefault = true;
+                    bool newWeb;
+                    Boolean.TryParse(doc.GetElementsByTagName("NEW_WEB")[i].InnerXml, out newWeb); ;
+                    if (newWeb == true)
+                        tmpVersion.NewWeb = true;
+                    // The version is read with the invariant culture, as are device versions, so the
+                    // comparisons use one format.
+                    tmpVersion.FloatCurrentSV = float.Parse(doc.GetElementsByTagName("CURRENT_SV")[i].InnerXml.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    // Only the exact text "1" enables ChangeIP.
+                    if (doc.GetElementsByTagName("CHANGE_IP")[i].InnerXml == "1")
+                        tmpVersion.ChangeIP = true;
+                    else
+                        tmpVersion.ChangeIP = false;
+                    version.Add(tmpVersion);
+
+                }
+                // readVersionOK is set only when at least one MODULE was read.
+                if (nodeListModule.Count > 0)
+                {
+                    log.log.Add("Version file downloaded: " + nodeListModule.Count);
+                    log.readVersionOK = true;
+                }
                 else
-                    tmpVersion.ChangeIP = false;
-                version.Add(tmpVersion);
-
+                {
+                    log.log.Add("Error download version file.");
+                }
             }
-            file.Close();
-            Resp.Close();
-            // readVersionOK is set only when at least one MODULE was read.
-            if (nodeListModule.Count > 0)
+            finally
             {
-                log.log.Add("Version file downloaded: " + nodeListModule.Count);
-                log.readVersionOK = true;
-            }
-            else
-            {
-                log.log.Add("Error download version file.");
+                file.Close();
+                Resp.Close();
             }
         }
         private void Form1_Load(object sender, EventArgs e)
@@ -155,9 +161,10 @@ namespace Discoverer
                 }
 
             }
-            // Index 0 needs at least one broadcast address in the list. With none, this line
-            // throws.
-            comboBoxInterfaces.SelectedIndex = 0;
+            // Index 0 needs at least one broadcast address in the list. With none, nothing is
+            // selected.
+            if (comboBoxInterfaces.Items.Count > 0)
+                comboBoxInterfaces.SelectedIndex = 0;
              
 
             System.Threading.Thread.Sleep(1000);
@@ -197,6 +204,7 @@ namespace Discoverer
 
 
                 var listen = new UdpClient(5555);
+                listen.Close();
 
               
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -99,6 +100,7 @@ namespace Discoverer.Tests
         {
             int modules = Regex.Matches(File.ReadAllText("../../stubs/version.xml"), "<MODULE>").Count;
             Assert.AreEqual("Version file downloaded: " + modules, startLog.Trim());
+            Assert.AreEqual(new[] { "IOBOARD False True", "RELAY8 False False" }, Field<List<Version>>(form, "version").Select(v => v.Name + " " + v.ForceDefault + " " + v.NewWeb).ToArray());
             Assert.IsTrue(WaitFor(() => Row(OutdatedMac).BackColor == Color.Red));
             Assert.AreNotEqual(Color.Red, Row(UpToDateMac).BackColor);
         }
