@@ -83,21 +83,21 @@ namespace Discoverer
                     Version tmpVersion = new Version();
 
 
-                    tmpVersion.Name = doc.GetElementsByTagName("NAME")[i].InnerXml.ToString();
+                    tmpVersion.Name = doc.GetElementsByTagName("NAME")[i].InnerXml;
                     tmpVersion.CurrentSV = doc.GetElementsByTagName("CURRENT_SV")[i].InnerXml;
                     tmpVersion.ChangeLog = doc.GetElementsByTagName("CHANGE_LOG")[i].InnerXml;
                     tmpVersion.CurrentHV = doc.GetElementsByTagName("HV")[i].InnerXml;
                     bool forceDefault;
-                    Boolean.TryParse(doc.GetElementsByTagName("FORCE_DEFAULT")[i].InnerXml, out forceDefault); ;
+                    Boolean.TryParse(doc.GetElementsByTagName("FORCE_DEFAULT")[i].InnerXml, out forceDefault);
                     if (forceDefault == true)
                         tmpVersion.ForceDefault = true;
                     bool newWeb;
-                    Boolean.TryParse(doc.GetElementsByTagName("NEW_WEB")[i].InnerXml, out newWeb); ;
+                    Boolean.TryParse(doc.GetElementsByTagName("NEW_WEB")[i].InnerXml, out newWeb);
                     if (newWeb == true)
                         tmpVersion.NewWeb = true;
                     // The version is read with the invariant culture, as are device versions, so the
                     // comparisons use one format.
-                    tmpVersion.FloatCurrentSV = float.Parse(doc.GetElementsByTagName("CURRENT_SV")[i].InnerXml.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+                    tmpVersion.FloatCurrentSV = float.Parse(doc.GetElementsByTagName("CURRENT_SV")[i].InnerXml, System.Globalization.CultureInfo.InvariantCulture);
                     // Only the exact text "1" enables ChangeIP.
                     if (doc.GetElementsByTagName("CHANGE_IP")[i].InnerXml == "1")
                         tmpVersion.ChangeIP = true;
@@ -174,7 +174,7 @@ namespace Discoverer
                 // GlobalUDP is a struct field and is assigned in place. BeginReceive gets a boxed
                 // copy of it.
                 GlobalUDP.UDPClient = new UdpClient();
-                GlobalUDP.EP = new IPEndPoint(IPAddress.Parse("255.255.255.255"), port);
+                GlobalUDP.EP = new IPEndPoint(IPAddress.Broadcast, port);
 
                 // Binding to any local address on the same port as the broadcast target makes
                 // device replies arrive on this socket. Binding must come before BeginReceive.
@@ -192,11 +192,11 @@ namespace Discoverer
 
 
 
-                GlobalUDP.UDPClient.Send(outBuf, outBuf.Length, new IPEndPoint(IPAddress.Parse("255.255.255.255"), port));
+                GlobalUDP.UDPClient.Send(outBuf, outBuf.Length, new IPEndPoint(IPAddress.Broadcast, port));
 
                 // A second "D" is broadcast from and to port 5555 on its own socket.
                 var client = new UdpClient(5555);
-                client.Connect("255.255.255.255", 5555);
+                client.Connect(IPAddress.Broadcast, 5555);
 
 
                 client.Send(outBuf, outBuf.Length);
@@ -225,7 +225,7 @@ namespace Discoverer
             {
                 listViewDiscoveredDevice.Items.Clear();
                 Byte[] outBuf = Encoding.ASCII.GetBytes("D");
-                GlobalUDP.UDPClient.Send(outBuf, outBuf.Length, new IPEndPoint(IPAddress.Parse("255.255.255.255"), port));
+                GlobalUDP.UDPClient.Send(outBuf, outBuf.Length, new IPEndPoint(IPAddress.Broadcast, port));
             }
             catch
             {
@@ -581,7 +581,7 @@ namespace Discoverer
                 {
                     checksum += valuesToSend[i];
                 }
-                valuesToSend[45] = (byte)(checksum & 0xFF); ;
+                valuesToSend[45] = (byte)(checksum & 0xFF);
 
 
                 // The packet goes to the directed broadcast picked in the combo box, not to the
