@@ -232,7 +232,7 @@ namespace Discoverer
                 MessageBox.Show("Unable to transmit discovery message.  Check network connectivity and ensure that no other instances of this program are running.", "Error", MessageBoxButtons.OK);
                 return;
             }
-            log.cv = false;
+            log.rowsColoured = false;
         }
         public delegate void AddTolstDiscoveredDevices(object o);
         public void AddDiscoveryEntry(object o)
@@ -285,17 +285,17 @@ namespace Discoverer
                 // The flags field looks like "V1_xx" with xx in hex. For example, "V1_03" gives 3,
                 // which sets both DHCP and remote config. The "0" default for 6-line replies skips
                 // decoding.
-                string[] tmp1 = stringArray[6].Split('_');
-                if (tmp1[0] == "V1")
+                string[] flagsField = stringArray[6].Split('_');
+                if (flagsField[0] == "V1")
                 {
-                    byte tmp = Convert.ToByte(tmp1[1], 16);
+                    byte flags = Convert.ToByte(flagsField[1], 16);
 
-                    if ((tmp & 1) == 1)
+                    if ((flags & 1) == 1)
                         tmpModule.myDHCP = true;
                     else
                         tmpModule.myDHCP = false;
                     
-                    if ((tmp & 2) == 2)
+                    if ((flags & 2) == 2)
                         tmpModule.myRemoteConfig = true;
                     else
                         tmpModule.myRemoteConfig = false;
@@ -303,7 +303,7 @@ namespace Discoverer
 
 
                 module.Add(tmpModule);
-                log.cv = false;
+                log.rowsColoured = false;
                 if (tmpModule.myDHCP == true)
                     stringArray[6] = "DHCP";
                 else
@@ -455,10 +455,10 @@ namespace Discoverer
                 tbLog.AppendText(log.log[0] + Environment.NewLine);
                 log.log.RemoveAt(0);
             }
-            if (log.readVersionOK && !log.cv)
+            if (log.readVersionOK && !log.rowsColoured)
             {
                 colourVersion();
-                log.cv = true;
+                log.rowsColoured = true;
             }
             return;
         }
@@ -612,9 +612,9 @@ namespace Discoverer
                     {
                         if (float.Parse(item.SubItems[5].Text, System.Globalization.CultureInfo.InvariantCulture) < version[j].FloatCurrentSV)
                         {
-                            foreach (string tmp in version[j].ChangeLog.Split('\n'))
+                            foreach (string changeLogLine in version[j].ChangeLog.Split('\n'))
                             {
-                                log.log.Add(tmp);
+                                log.log.Add(changeLogLine);
                             }
                         }
                     }

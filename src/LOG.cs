@@ -12,6 +12,6 @@ namespace Discoverer
         // Set when the version file held at least one MODULE.
         public bool readVersionOK;
         // Set once the rows have been coloured against the version list.
-        public bool cv;
+        public bool rowsColoured;
     }
 }

@@ -205,7 +205,7 @@ namespace Discoverer.Tests
         [Test]
         public void ReplyAfterTheColouringIsColouredToo()
         {
-            Assert.IsTrue(WaitFor(() => form.log.cv));
+            Assert.IsTrue(WaitFor(() => form.log.rowsColoured));
             form.AddDiscoveryEntry("10.77.0.98\nIOBOARD\nlate\n02:77:00:00:00:98\n1.0\n1.0");
             bool red = WaitFor(() => Row("02:77:00:00:00:98").BackColor == Color.Red);
             List.Items.Remove(Row("02:77:00:00:00:98"));
